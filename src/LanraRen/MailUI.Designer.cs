@@ -106,6 +106,7 @@ namespace LanraRen
 
         internal Microsoft.Office.Tools.Ribbon.RibbonTab tabAMNewMail;
         internal Microsoft.Office.Tools.Ribbon.RibbonGroup grpAMNewMail;
+        internal Microsoft.Office.Tools.Ribbon.RibbonToggleButton btnAMActive;
         internal Microsoft.Office.Tools.Ribbon.RibbonDropDown ddnLanguage;
         internal Microsoft.Office.Tools.Ribbon.RibbonDropDown ddnSignature;
         internal Microsoft.Office.Tools.Ribbon.RibbonEditBox txtTwoFA;

@@ -83,5 +83,7 @@ namespace LanraRen
 
         internal Microsoft.Office.Tools.Ribbon.RibbonGroup grpAM;
         internal Microsoft.Office.Tools.Ribbon.RibbonTab tabAM;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton btnAM;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton btnEidas;
     }
 }

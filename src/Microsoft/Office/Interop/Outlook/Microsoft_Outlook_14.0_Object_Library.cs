@@ -26,6 +26,259 @@ namespace Microsoft.Office.Interop.Outlook {
     }
     
     /// <summary>
+    ///Represents an account that is defined for the current profile.
+    ///</summary>
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.GuidAttribute("00063105-0000-0000-C000-000000000046")]
+    [System.Runtime.InteropServices.TypeIdentifierAttribute()]
+    public interface Account {
+        
+        /// <summary>
+        ///Returns the display name of the account. Read-only.
+        ///</summary>
+        [System.Runtime.InteropServices.DispIdAttribute(8215)]
+        string DisplayName {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispIdAttribute(8215)]
+            [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+            get;
+        }
+        
+        /// <summary>
+        ///Returns the Simple Mail Transfer Protocol (SMTP) address of the account. Read-only.
+        ///</summary>
+        [System.Runtime.InteropServices.DispIdAttribute(64394)]
+        string SmtpAddress {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispIdAttribute(64394)]
+            [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+            get;
+        }
+    }
+    
+    /// <summary>
+    ///Holds the Account objects of the current profile.
+    ///</summary>
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.GuidAttribute("000630C4-0000-0000-C000-000000000046")]
+    [System.Runtime.InteropServices.TypeIdentifierAttribute()]
+    public interface Accounts : IEnumerable {
+        
+        /// <summary>
+        ///Returns an Account by its 1-based position or by its display name.
+        ///</summary>
+        [System.Runtime.InteropServices.DispIdAttribute(0)]
+        Account this[object Index] {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispIdAttribute(0)]
+            [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
+            get;
+        }
+    }
+    
+    /// <summary>
+    ///Represents the entire Outlook application.
+    ///</summary>
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.GuidAttribute("00063001-0000-0000-C000-000000000046")]
+    [System.Runtime.InteropServices.TypeIdentifierAttribute()]
+    public interface Application {
+        
+        /// <summary>
+        ///Returns the NameSpace object for the current session. Read-only.
+        ///</summary>
+        [System.Runtime.InteropServices.DispIdAttribute(61451)]
+        NameSpace Session {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispIdAttribute(61451)]
+            [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
+            get;
+        }
+        
+        /// <summary>
+        ///Creates and returns a new Outlook item of the given type.
+        ///</summary>
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispIdAttribute(266)]
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IDispatch)]
+        object CreateItem([System.Runtime.InteropServices.InAttribute()] OlItemType ItemType);
+        
+        /// <summary>
+        ///Occurs whenever an item is sent.
+        ///</summary>
+        event ApplicationEvents_11_ItemSendEventHandler ItemSend;
+    }
+    
+    /// <summary>
+    ///Represents the window in which the contents of a folder are displayed.
+    ///</summary>
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.GuidAttribute("00063003-0000-0000-C000-000000000046")]
+    [System.Runtime.InteropServices.TypeIdentifierAttribute()]
+    public interface Explorer {
+    }
+    
+    /// <summary>
+    ///Represents the window in which an Outlook item is displayed.
+    ///</summary>
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.GuidAttribute("00063005-0000-0000-C000-000000000046")]
+    [System.Runtime.InteropServices.TypeIdentifierAttribute()]
+    public interface Inspector {
+        
+        /// <summary>
+        ///Returns the item displayed in the inspector. Read-only.
+        ///</summary>
+        [System.Runtime.InteropServices.DispIdAttribute(8450)]
+        object CurrentItem {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispIdAttribute(8450)]
+            [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IDispatch)]
+            get;
+        }
+    }
+    
+    /// <summary>
+    ///Represents a mail message.
+    ///</summary>
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.GuidAttribute("00063034-0000-0000-C000-000000000046")]
+    [System.Runtime.InteropServices.TypeIdentifierAttribute()]
+    public interface MailItem {
+        
+        /// <summary>
+        ///Returns the UserProperties collection of the item. Read-only.
+        ///</summary>
+        [System.Runtime.InteropServices.DispIdAttribute(63510)]
+        UserProperties UserProperties {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispIdAttribute(63510)]
+            [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
+            get;
+        }
+        
+        /// <summary>
+        ///Returns or sets the Account under which the mail is sent. Read/write.
+        ///</summary>
+        [System.Runtime.InteropServices.DispIdAttribute(64209)]
+        Account SendUsingAccount {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispIdAttribute(64209)]
+            [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispIdAttribute(64209)]
+            [param: System.Runtime.InteropServices.InAttribute()]
+            [param: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
+            set;
+        }
+        
+        /// <summary>
+        ///Returns or sets the subject of the item. Read/write.
+        ///</summary>
+        [System.Runtime.InteropServices.DispIdAttribute(55)]
+        string Subject {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispIdAttribute(55)]
+            [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispIdAttribute(55)]
+            [param: System.Runtime.InteropServices.InAttribute()]
+            [param: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+            set;
+        }
+        
+        /// <summary>
+        ///Returns the Recipients collection of the item. Read-only.
+        ///</summary>
+        [System.Runtime.InteropServices.DispIdAttribute(63508)]
+        Recipients Recipients {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispIdAttribute(63508)]
+            [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
+            get;
+        }
+        
+        /// <summary>
+        ///Returns the Attachments collection of the item. Read-only.
+        ///</summary>
+        [System.Runtime.InteropServices.DispIdAttribute(63509)]
+        Attachments Attachments {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispIdAttribute(63509)]
+            [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
+            get;
+        }
+        
+        /// <summary>
+        ///Displays a new Inspector object for the item.
+        ///</summary>
+        /// <param name="Modal" Cref="System.Object">
+        ///<para>True to make the window modal. The default value is False.</para>
+        ///</param>
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispIdAttribute(262)]
+        void Display([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.OptionalAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] object Modal);
+    }
+    
+    /// <summary>
+    ///Represents the object model's NameSpace, the root of the session's data.
+    ///</summary>
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.GuidAttribute("00063002-0000-0000-C000-000000000046")]
+    [System.Runtime.InteropServices.TypeIdentifierAttribute()]
+    public interface NameSpace {
+        
+        /// <summary>
+        ///Returns the Accounts collection of the current profile. Read-only.
+        ///</summary>
+        [System.Runtime.InteropServices.DispIdAttribute(64208)]
+        Accounts Accounts {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispIdAttribute(64208)]
+            [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
+            get;
+        }
+    }
+    
+    /// <summary>
+    ///Specifies the type of recipient for a mail item.
+    ///</summary>
+    [System.Runtime.InteropServices.TypeIdentifierAttribute("00062fff-0000-0000-c000-000000000046", "Microsoft.Office.Interop.Outlook.OlMailRecipientType")]
+    public enum OlMailRecipientType {
+        
+        /// <summary>
+        ///The originator (sender) of the item.
+        ///</summary>
+        olOriginator = 0,
+        
+        /// <summary>
+        ///The recipient is in the To property.
+        ///</summary>
+        olTo = 1,
+        
+        /// <summary>
+        ///The recipient is in the CC property.
+        ///</summary>
+        olCC = 2,
+        
+        /// <summary>
+        ///The recipient is in the BCC property.
+        ///</summary>
+        olBCC = 3,
+    }
+    
+    /// <summary>
+    ///Reads and writes the MAPI properties of an object.
+    ///</summary>
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.GuidAttribute("0006302D-0000-0000-C000-000000000046")]
+    [System.Runtime.InteropServices.TypeIdentifierAttribute()]
+    public interface PropertyAccessor {
+    }
+    
+    /// <summary>
     ///Occurs whenever an item is sent.
     ///</summary>
     /// <param name="Item" Type="object">
