@@ -257,16 +257,16 @@ namespace LanraRen
             get
             {
                 Object value = Register.GetValue(DefaultSendAddressRegistryKey);
-                if (value == null)
+                if (value == null || value.Equals(string.Empty))
                     return null;
-                // Looks up the account by the display name stored by the setter; a missing value
-                // gives null without touching Outlook.
+                // Looks up the account by the display name stored by the setter; a missing or
+                // empty value gives null without touching Outlook.
                 return Globals.ThisAddIn.Application.Session.Accounts[value.ToString()];
             }
             set
             {
-                // Null is stored as an empty string, not as a missing value, so the getter then
-                // looks up an account named by an empty string.
+                // Null is stored as an empty string, not as a missing value; the getter reads it
+                // back as null.
                 String accountDisplayName = value != null ? value.DisplayName : string.Empty;
                 Register.SetValue(DefaultSendAddressRegistryKey, accountDisplayName);
             }

@@ -145,8 +145,8 @@ namespace LanraRen
             {
                 outlookInspector = Context as Outlook.Inspector;
                 mailItem = outlookInspector.CurrentItem as Outlook.MailItem;
-                ResetSender();
                 UpdateButtonStatus();
+                ResetSender();
             }
         }
 

@@ -289,6 +289,7 @@ namespace LanraRen
             this.BackColor = System.Drawing.SystemColors.Window;
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
             this.CancelButton = this.btnCancel;
+            this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.None;
             this.ClientSize = new System.Drawing.Size(481, 420);
             this.ControlBox = false;
             this.Controls.Add(this.cbxDefaultMandateVisible);
