@@ -2,6 +2,7 @@
 // window and takes a user's typed commands. It draws no ribbon; the add-in's own dialogs are real
 // Windows Forms windows.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using LanraRen;
@@ -30,6 +31,9 @@ namespace OutlookStandIn
 
         /// <summary>The newest open compose window, else the main window.</summary>
         public Window ActiveWindow => (Window)Application.Inspectors.LastOrDefault() ?? Explorer;
+
+        /// <summary>The groups of the active window's ribbons.</summary>
+        public IEnumerable<RibbonGroup> Groups => ActiveWindow.Ribbons.SelectMany(r => r.Tabs).SelectMany(t => t.Groups);
 
         public void Start()
         {
@@ -94,7 +98,7 @@ namespace OutlookStandIn
 
         private void PrintRibbon()
         {
-            foreach (RibbonGroup group in ActiveWindow.Ribbons.SelectMany(r => r.Tabs).SelectMany(t => t.Groups))
+            foreach (RibbonGroup group in Groups)
             {
                 output.WriteLine(group.Name + " \"" + group.Label + "\"" + (group.DialogLauncher != null ? " [launcher]" : ""));
                 foreach (RibbonControl control in group.Items)
@@ -115,8 +119,7 @@ namespace OutlookStandIn
         /// <summary>A hidden or disabled control gets no click from the ribbon, so it is refused.</summary>
         private void OnControl<T>(string name, Action<T> action) where T : RibbonControl
         {
-            T control = ActiveWindow.Ribbons.SelectMany(r => r.Tabs).SelectMany(t => t.Groups)
-                .SelectMany(g => g.Items).OfType<T>().FirstOrDefault(c => c.Name == name);
+            T control = Groups.SelectMany(g => g.Items).OfType<T>().FirstOrDefault(c => c.Name == name);
             if (control == null)
                 output.WriteLine("no such control here: " + name);
             else if (!control.Visible || !control.Enabled)
@@ -127,8 +130,7 @@ namespace OutlookStandIn
 
         private void OnGroup(string name)
         {
-            RibbonGroup group = ActiveWindow.Ribbons.SelectMany(r => r.Tabs).SelectMany(t => t.Groups)
-                .FirstOrDefault(g => g.Name == name && g.DialogLauncher != null);
+            RibbonGroup group = Groups.FirstOrDefault(g => g.Name == name && g.DialogLauncher != null);
             if (group == null)
                 output.WriteLine("no group with a dialog launcher here: " + name);
             else

@@ -35,8 +35,7 @@ namespace LanraRen.Tests
         }
 
         public static T Control<T>(string name) where T : RibbonControl
-            => Host.ActiveWindow.Ribbons.SelectMany(r => r.Tabs).SelectMany(t => t.Groups)
-                .SelectMany(g => g.Items).OfType<T>().Single(c => c.Name == name);
+            => Host.Groups.SelectMany(g => g.Items).OfType<T>().Single(c => c.Name == name);
 
         /// <summary>The mail of the newest compose window, for reading through the runtime binder.</summary>
         public static dynamic Mail => Host.Application.Inspectors.Last().CurrentItem;
