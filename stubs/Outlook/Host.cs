@@ -170,7 +170,12 @@ namespace OutlookStandIn
             output.WriteLine("  Attachments: " + mail.Attachments.Count);
             foreach (UserProperty property in (UserProperties)mail.UserProperties)
                 output.WriteLine("  " + property.Name + " = " + property.Value);
-            Inspector inspector = Application.Inspectors.Last(i => i.CurrentItem == mail);
+            Close(Application.Inspectors.Last(i => i.CurrentItem == mail));
+        }
+
+        /// <summary>Closes a compose window with its ribbons.</summary>
+        public void Close(Inspector inspector)
+        {
             inspector.Ribbons.ForEach(r => r.Dispose());
             Application.Inspectors.Remove(inspector);
         }

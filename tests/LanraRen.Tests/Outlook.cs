@@ -43,7 +43,7 @@ namespace LanraRen.Tests
         public static object Property(string name) => Mail.UserProperties.Find(name, null)?.Value;
 
         /// <summary>Closes every compose window, so the next command acts on the main window.</summary>
-        public static void CloseMails() => Host.Application.Inspectors.Clear();
+        public static void CloseMails() => Host.Application.Inspectors.ToList().ForEach(Host.Close);
     }
 
     /// <summary>
