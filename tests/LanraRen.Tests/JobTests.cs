@@ -69,6 +69,12 @@ namespace LanraRen.Tests
             Assert.Equal(RecipientOption.BCC, settings.AdditionalRecipient);
             Assert.True(settings.TwoFactorAuth);
             Assert.Equal("BE", settings.TwoFactorAuthStandardCountryCode);
+
+            string shown = null;
+            Setup(form => shown = form.Find<TextBox>("txtName").Text);
+            Assert.Equal("acme.example.com", shown);
+            Assert.Equal("acme", settings.CustomerName);
+            Assert.Equal(".example.com", settings.Domain);
         }
 
         [Fact]
