@@ -291,7 +291,7 @@ namespace LanraRen
                         }
                         else
                         {
-                            return (CultureInfo.CurrentUICulture).Parent;
+                            return CultureInfo.CurrentUICulture.Parent;
                         }
                     }
                     else
@@ -308,7 +308,7 @@ namespace LanraRen
                     }
                     else
                     {
-                        return (CultureInfo.CurrentUICulture).Parent;
+                        return CultureInfo.CurrentUICulture.Parent;
                     }
                 }
             }

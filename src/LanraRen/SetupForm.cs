@@ -122,25 +122,25 @@ namespace LanraRen
         private void SetupSignatureComboBox()
         {
             FillYesNoComboBox(cbxSignature,
-                Globals.ThisAddIn.AM_Data.DigitalSignature && Globals.ThisAddIn.AM_Data.DigitalSignature);
+                Globals.ThisAddIn.AM_Data.DigitalSignature);
         }
 
         private void SetupDefaultMandateComboBox()
         {
             FillYesNoComboBox(cbxDefaultMandate,
-                Globals.ThisAddIn.AM_Data.DefaultMandate && Globals.ThisAddIn.AM_Data.DefaultMandate);
+                Globals.ThisAddIn.AM_Data.DefaultMandate);
         }
 
         private void SetupDefaultMandateVisibleComboBox()
         {
             FillYesNoComboBox(cbxDefaultMandateVisible,
-                Globals.ThisAddIn.AM_Data.DefaultMandateVisible && Globals.ThisAddIn.AM_Data.DefaultMandateVisible);
+                Globals.ThisAddIn.AM_Data.DefaultMandateVisible);
         }
 
         private void Setup2FAComboBox()
         {
             FillYesNoComboBox(cbx2FA,
-                Globals.ThisAddIn.AM_Data.TwoFactorAuth && Globals.ThisAddIn.AM_Data.TwoFactorAuth);
+                Globals.ThisAddIn.AM_Data.TwoFactorAuth);
         }
 
         private void Setup2FADefaultCallingCodeComboBox()
@@ -214,9 +214,7 @@ namespace LanraRen
             cbxMailTypes.ValueMember = "Value";
 
             // Only one mail type is offered, so saving always writes MailType.AM.
-            ComboBoxItem selectedItem = itemAM;
-
-            cbxMailTypes.SelectedItem = selectedItem;
+            cbxMailTypes.SelectedItem = itemAM;
         }
 
         private void SetupLanguageComboBox()
@@ -298,7 +296,7 @@ namespace LanraRen
             }
 
             Globals.ThisAddIn.AM_Data.CustomerName = txtName.Text;
-            Globals.ThisAddIn.AM_Data.PluginCulture = ((CultureInfo) cbxLanguage.SelectedValue);
+            Globals.ThisAddIn.AM_Data.PluginCulture = (CultureInfo) cbxLanguage.SelectedValue;
             Globals.ThisAddIn.AM_Data.AvailableMailTypes =
                 (MailType) ((ComboBoxItem) cbxMailTypes.SelectedItem).Value;
             Globals.ThisAddIn.AM_Data.DefaultSendAddress = (Account) cbxSender.SelectedValue;
