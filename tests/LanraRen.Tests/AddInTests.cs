@@ -8,7 +8,7 @@ using Xunit;
 
 namespace LanraRen.Tests
 {
-    public class JobTests
+    public class AddInTests
     {
         /// <summary>Opens setup from the main window, fills the dialog and presses OK.</summary>
         private static void Setup(Action<Form> fill, params Action<Form>[] after)
